@@ -13,6 +13,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
+using _TALNELIO;
 using DevComponents.DotNetBar;
 using CysavexFormsLocalization.Controls;
 using CysavexIdTemplate;
