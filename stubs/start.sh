@@ -25,4 +25,4 @@ server=$!
 trap 'kill $server; rm -rf "$site"' EXIT
 export http_proxy=http://127.0.0.1:$port
 
-mono "$out/Lid57x_toolbox.exe"
+"$out/Lid57x_toolbox" "$out/Lid57x_toolbox.exe"

@@ -243,7 +243,6 @@ namespace DevComponents.DotNetBar.Metro
             internal MetroTile(MetroTileItem item)
             {
                 this.item = item;
-                this.Name = item.Name;
                 this.FlatStyle = FlatStyle.Flat;
                 this.FlatAppearance.BorderSize = 0;
                 this.ForeColor = Color.White;
@@ -253,6 +252,7 @@ namespace DevComponents.DotNetBar.Metro
             internal void Sync()
             {
                 var style = this.item.TileStyle;
+                this.Name = this.item.Name;
                 this.Text = this.item.TitleText;
                 this.Image = this.item.Image;
                 this.Size = this.item.TileSize;

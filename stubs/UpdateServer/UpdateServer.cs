@@ -1,7 +1,8 @@
 // Stand-in for the vendor's update server: an HTTP server on a loopback port that serves one folder.
 // The toolbox reaches it as its proxy (http_proxy=http://127.0.0.1:PORT), so requests name absolute URIs
 // and are answered by the file name at the end of their path: "list.php" answers the names of the
-// folder's files, one per line separated by '\n'; the name of a file answers its bytes; anything else 404.
+// folder's files in ordinal order, one per line separated by '\n'; the name of a file answers its bytes;
+// anything else 404.
 using System;
 using System.IO;
 using System.Linq;
@@ -10,7 +11,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
-namespace UpdateServer
+namespace VendorServer
 {
     public sealed class UpdateServer : IDisposable
     {
@@ -82,7 +83,7 @@ namespace UpdateServer
                     if (name == "list.php")
                     {
                         status = "200 OK";
-                        body = Encoding.UTF8.GetBytes(string.Join("\n", Directory.GetFiles(this.folder).Select(Path.GetFileName)));
+                        body = Encoding.UTF8.GetBytes(string.Join("\n", Directory.GetFiles(this.folder).Select(Path.GetFileName).OrderBy(file => file, StringComparer.Ordinal)));
                     }
                     else if (name.Length > 0 && File.Exists(path))
                     {
