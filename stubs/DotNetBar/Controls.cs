@@ -177,7 +177,7 @@ namespace DevComponents.DotNetBar.Metro
                 var used = columnHeight;
                 foreach (var tile in tiles)
                 {
-                    if (used + tile.TileSize.Height + Gap > columnHeight)
+                    if (used + tile.TileSize.Height > columnHeight)
                     {
                         columns.Add(new List<MetroTileItem>());
                         used = 0;
