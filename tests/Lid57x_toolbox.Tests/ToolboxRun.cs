@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -36,6 +37,9 @@ namespace Lid57x_toolbox.Tests
             }
 
             this.Reader(firmware);
+
+            // Away from the window, so that only the tests hover over it
+            Cursor.Position = Point.Empty;
             this.dialogs.Tick += (sender, e) => this.AnswerDialogs();
             this.dialogs.Start();
         }
