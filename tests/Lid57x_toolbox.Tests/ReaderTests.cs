@@ -1,3 +1,4 @@
+using DevComponents.DotNetBar;
 using Microsoft.Win32;
 using Xunit;
 
@@ -14,13 +15,13 @@ namespace Lid57x_toolbox.Tests
         {
             using (var run = new ToolboxRun())
             {
-                var title = run.Start();
+                run.Start();
                 run.ExpectTiles("metroItemInstructions");
-                Assert.Equal("No reader connected", run.Field<DevComponents.DotNetBar.ItemContainer>("metroContainerV6").TitleText);
+                Assert.Equal("No reader connected", run.Field<ItemContainer>("metroContainerV6").TitleText);
 
                 run.Reader("LID575 V5.10");
                 run.ExpectTiles(V5Tools);
-                Assert.Equal("Reader version LID575 V5.10", run.Field<DevComponents.DotNetBar.ItemContainer>("metroContainerV6").TitleText);
+                Assert.Equal("Reader version LID575 V5.10", run.Field<ItemContainer>("metroContainerV6").TitleText);
 
                 run.Reader("");
                 run.ExpectTiles("metroItemInstructions");
