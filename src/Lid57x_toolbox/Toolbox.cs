@@ -617,10 +617,11 @@ namespace Lid57x_toolbox
                     var szList = new string[1];
 
                     // Webclient
-                    var webClient = new WebClient();
-
-                    // Check online version here
-                    szList = webClient.DownloadString(this.g_szURL + "list.php").Split(new[] { '\n' });
+                    using (var webClient = new WebClient())
+                    {
+                        // Check online version here
+                        szList = webClient.DownloadString(this.g_szURL + "list.php").Split(new[] { '\n' });
+                    }
 
                     // Search all items
                     foreach (var szItem in szList)
@@ -634,7 +635,7 @@ namespace Lid57x_toolbox
                                 // Set variables
                                 this.g_szOnlineFileName          = szItem;
                                 this.g_szUrlToReadFileFrom       = this.g_szURL + szItem;
-                                this.g_szFilePathToWriteFileTo   = this.g_szAppDataPath + szItem;
+                                this.g_szFilePathToWriteFileTo   = this.g_szAppDataPath + Path.GetFileName(szItem);
 
                                 // Retrieve onlineversion
                                 szOnlineVersion = szItem.Remove(0, szItem.LastIndexOf('V') + 1);
@@ -645,7 +646,7 @@ namespace Lid57x_toolbox
                     }
 
                     // Check if there really is a new version available
-                    if (!this.CheckNewer(szCurrentVersion, szOnlineVersion))
+                    if (szOnlineVersion != "" && !this.CheckNewer(szCurrentVersion, szOnlineVersion))
                     {
                         // Show information
                         MessageBoxEx.Show("There's no newer version available", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -701,9 +702,9 @@ namespace Lid57x_toolbox
             // Get the object used to communicate with the server.
             var request = (HttpWebRequest)WebRequest.Create(new Uri(this.g_szUrlToReadFileFrom));
             var httpResponse = (HttpWebResponse)request.GetResponse();
+            var reader = httpResponse.ContentLength;
             httpResponse.Close();
 
-            var reader = httpResponse.ContentLength;
             long totalBytesRead = 0;
 
             using (var webClient = new WebClient())
@@ -715,7 +716,7 @@ namespace Lid57x_toolbox
                     using (Stream output = new FileStream(this.g_szFilePathToWriteFileTo, FileMode.Create, FileAccess.Write, FileShare.None))
                     {
                         var bytesRead = 0;
-                        var buffer = new byte[reader];
+                        var buffer = new byte[81920];
 
                         while ((bytesRead = input.Read(buffer, 0, buffer.Length)) > 0)
                         {
@@ -726,7 +727,7 @@ namespace Lid57x_toolbox
                             totalBytesRead += bytesRead;
 
                             double dIndex = totalBytesRead;
-                            double dTotal = buffer.Length;
+                            double dTotal = Math.Max(reader, totalBytesRead);
                             double dProgressPercentage = dIndex / dTotal;
                             var iProgressPercentage = (int)(dProgressPercentage * 100);
 
@@ -754,8 +755,16 @@ namespace Lid57x_toolbox
             // Hide panel
             this.pnlDownloadFile.Visible = false;
 
+            // Download failed
+            if (e.Error != null)
+            {
+                MessageBox.Show("Unable to download the online version.", "Error while downloading update", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                // Enable button
+                this.btnCheckForUpdates.Enabled = true;
+            }
             // Download completiong message
-            if (MessageBox.Show("File download completed.\nDo you like to install the newer version now?", "Download completed", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            else if (MessageBox.Show("File download completed.\nDo you like to install the newer version now?", "Download completed", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Update installation required
                 this.g_fStartUpdate = true;
@@ -803,7 +812,8 @@ namespace Lid57x_toolbox
 
         private void saveDownloadFileDialog_FileOk(object sender, CancelEventArgs e)
         {
-            File.Move(this.g_szFilePathToWriteFileTo, this.saveDownloadFileDialog.InitialDirectory + this.saveDownloadFileDialog.FileName);
+            File.Copy(this.g_szFilePathToWriteFileTo, this.saveDownloadFileDialog.FileName, true);
+            File.Delete(this.g_szFilePathToWriteFileTo);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -847,13 +857,14 @@ namespace Lid57x_toolbox
             try
             {
                 // Open the file containing the data that you want to deserialize.
-                var fs = new FileStream(this.g_szAppDataPath + this.g_szFilename, FileMode.Open);
+                using (var fs = new FileStream(this.g_szAppDataPath + this.g_szFilename, FileMode.Open))
+                {
+                    var objXmlReader = new XmlTextReader(fs);
+                    objXmlReader.DtdProcessing = DtdProcessing.Prohibit;
 
-                var objXmlReader = new XmlTextReader(fs);
-                objXmlReader.DtdProcessing = DtdProcessing.Prohibit;
-
-                this.g_cSettings = (AppSettings)this.ser.Deserialize(objXmlReader);
-                objXmlReader.Close();
+                    this.g_cSettings = (AppSettings)this.ser.Deserialize(objXmlReader);
+                    objXmlReader.Close();
+                }
             }
             catch
             {

@@ -2,7 +2,8 @@
 // The toolbox reaches it as its proxy (http_proxy=http://127.0.0.1:PORT), so requests name absolute URIs
 // and are answered by the file name at the end of their path: "list.php" answers the names of the
 // folder's files in ordinal order, one per line separated by '\n'; the name of a file answers its bytes;
-// anything else 404.
+// anything else 404. Answers give their length, unless the server is made without it (as a script's output
+// may be sent), when the closed connection ends them.
 using System;
 using System.IO;
 using System.Linq;
@@ -17,10 +18,12 @@ namespace VendorServer
     {
         private readonly string folder;
         private readonly TcpListener listener;
+        private readonly bool sendLength;
 
-        public UpdateServer(string folder, int port)
+        public UpdateServer(string folder, int port, bool sendLength = true)
         {
             this.folder = folder;
+            this.sendLength = sendLength;
             this.listener = new TcpListener(IPAddress.Loopback, port);
             this.listener.Start();
             new Thread(this.Serve) { IsBackground = true }.Start();
@@ -92,7 +95,7 @@ namespace VendorServer
                     }
                 }
 
-                var head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                var head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + (this.sendLength ? "\r\nContent-Length: " + body.Length : "") + "\r\nConnection: close\r\n\r\n");
                 stream.Write(head, 0, head.Length);
                 stream.Write(body, 0, body.Length);
             }

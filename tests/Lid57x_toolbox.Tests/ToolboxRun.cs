@@ -55,6 +55,12 @@ namespace Lid57x_toolbox.Tests
 
         public Queue<DialogResult> Answers { get; } = new Queue<DialogResult>();
 
+        // Done with each message before it is answered
+        public Action<string> OnMessage { get; set; }
+
+        // Whether the update server gives the length of its answers
+        public bool SendLength { get; set; } = true;
+
         // Where the user saves the setup in the save dialog
         public string SaveAs { get; set; }
 
@@ -110,7 +116,7 @@ namespace Lid57x_toolbox.Tests
             }
 
             File.WriteAllText(Path.Combine(site, "releasenotes.txt"), ReleaseNotes);
-            this.server = new VendorServer.UpdateServer(site, 0);
+            this.server = new VendorServer.UpdateServer(site, 0, this.SendLength);
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", this.server.Port);
         }
 
@@ -168,13 +174,17 @@ namespace Lid57x_toolbox.Tests
                 if (form.GetType().Name == "MessageBoxForm")
                 {
                     this.Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    this.OnMessage?.Invoke(this.Messages.Last());
                     form.DialogResult = this.Answers.Count > 0 ? this.Answers.Dequeue() : DialogResult.OK;
                 }
-                else if (form != this.Toolbox && this.SaveAs != null)
+                else if (form != this.Toolbox && this.SaveAs != null && form.Enabled)
                 {
                     var dialog = this.Field<SaveFileDialog>("saveDownloadFileDialog");
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = this.SaveAs;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    var save = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+
+                    // After this tick, so that the next answers the question whether to replace a file
+                    save.BeginInvoke((Action)save.PerformClick);
                 }
             }
         }

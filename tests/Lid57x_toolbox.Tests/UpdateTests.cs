@@ -13,6 +13,8 @@ namespace Lid57x_toolbox.Tests
     {
         private const string Setup = "LID57x_toolbox_setup V1.1.0.0.exe";
         private const string NoNewer = "There's no newer version available";
+        private static readonly string Question = "There's a newer version of the LID57x toolbox available (LID57x_toolbox_setup V1.1.0.0).\nDo you like to download and install this newer version with the following release notes?"
+            + Environment.NewLine + Environment.NewLine + Environment.NewLine + ToolboxRun.ReleaseNotes;
 
         [Fact]
         public void WithoutANewerSetupTheCheckSaysSo() => Scenario.InOwnProcess(() =>
@@ -41,28 +43,25 @@ namespace Lid57x_toolbox.Tests
         [Fact]
         public void ANewerSetupIsDownloadedAndInstalledWhenTheUserSaysYes() => Scenario.InOwnProcess(() =>
         {
-            using (var run = new ToolboxRun())
+            // From a server that gives the setup's length, and from one that doesn't
+            foreach (var sendLength in new[] { true, false })
             {
-                run.Serve(Setup);
-                run.Answers.Enqueue(DialogResult.Yes);
-                run.Answers.Enqueue(DialogResult.Yes);
-                run.Start();
-                run.Field<Button>("btnCheckForUpdates").PerformClick();
-                Assert.True(ToolboxRun.Pump(() => run.Toolbox.IsDisposed && run.ToolsStarted.Length > 0, 20), string.Join("\n", run.Messages));
+                using (var run = new ToolboxRun { SendLength = sendLength })
+                {
+                    run.Serve(Setup);
+                    run.Answers.Enqueue(DialogResult.Yes);
+                    run.Answers.Enqueue(DialogResult.Yes);
+                    run.Start();
+                    run.Field<Button>("btnCheckForUpdates").PerformClick();
+                    Assert.True(ToolboxRun.Pump(() => run.Toolbox.IsDisposed && run.ToolsStarted.Length > 0, 20), string.Join("\n", run.Messages));
 
-                Assert.Equal(
-                    new[]
-                    {
-                        "There's a newer version of the LID57x toolbox available (LID57x_toolbox_setup V1.1.0.0).\nDo you like to download and install this newer version with the following release notes?"
-                            + Environment.NewLine + Environment.NewLine + Environment.NewLine + ToolboxRun.ReleaseNotes,
-                        "File download completed.\nDo you like to install the newer version now?",
-                    },
-                    run.Messages);
-                Assert.Equal("Progress of file download:\n" + Setup, run.Field<Label>("lblDownloadFile").Text);
-                Assert.Equal("100% completed", run.Field<Label>("lblProgress").Text);
-                var downloaded = Path.Combine(run.AppData, Setup);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(run.Root, "site", Setup)), File.ReadAllBytes(downloaded));
-                Assert.Equal(new[] { "Stand-in for " + run.Root + "/config\\Cysavex ID\\LID57x toolbox\\" + Setup + " " }, run.ToolsStarted);
+                    Assert.Equal(new[] { Question, "File download completed.\nDo you like to install the newer version now?" }, run.Messages);
+                    Assert.Equal("Progress of file download:\n" + Setup, run.Field<Label>("lblDownloadFile").Text);
+                    Assert.Equal("100% completed", run.Field<Label>("lblProgress").Text);
+                    var downloaded = Path.Combine(run.AppData, Setup);
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(run.Root, "site", Setup)), File.ReadAllBytes(downloaded));
+                    Assert.Equal(new[] { "Stand-in for " + run.Root + "/config\\Cysavex ID\\LID57x toolbox\\" + Setup + " " }, run.ToolsStarted);
+                }
             }
         });
 
@@ -74,14 +73,37 @@ namespace Lid57x_toolbox.Tests
                 run.Serve(Setup);
                 run.Answers.Enqueue(DialogResult.Yes);
                 run.Answers.Enqueue(DialogResult.No);
+
+                // Over an older setup that the user agrees to replace
                 run.SaveAs = Path.Combine(run.Root, "chosen.exe");
+                File.WriteAllText(run.SaveAs, "older setup");
                 run.Start();
                 var button = run.Field<Button>("btnCheckForUpdates");
                 button.PerformClick();
-                Assert.True(ToolboxRun.Pump(() => File.Exists(run.SaveAs) && button.Enabled, 20), string.Join("\n", run.Messages));
+                Assert.True(ToolboxRun.Pump(() => !File.Exists(Path.Combine(run.AppData, Setup)) && button.Enabled, 20), string.Join("\n", run.Messages));
 
                 Assert.Equal(File.ReadAllBytes(Path.Combine(run.Root, "site", Setup)), File.ReadAllBytes(run.SaveAs));
-                Assert.False(File.Exists(Path.Combine(run.AppData, Setup)));
+                Assert.Empty(run.ToolsStarted);
+                Assert.False(run.Toolbox.IsDisposed);
+            }
+        });
+
+        [Fact]
+        public void ASetupThatCannotBeDownloadedIsReported() => Scenario.InOwnProcess(() =>
+        {
+            using (var run = new ToolboxRun())
+            {
+                // Taken off the server while the user reads the question
+                run.Serve(Setup);
+                run.OnMessage = message => File.Delete(Path.Combine(run.Root, "site", Setup));
+                run.Answers.Enqueue(DialogResult.Yes);
+                run.Start();
+                var button = run.Field<Button>("btnCheckForUpdates");
+                button.PerformClick();
+                Assert.True(ToolboxRun.Pump(() => run.Messages.Count == 2 && button.Enabled, 20), string.Join("\n", run.Messages));
+
+                Assert.Equal(new[] { Question, "Unable to download the online version." }, run.Messages);
+                Assert.False(run.Field<Panel>("pnlDownloadFile").Visible);
                 Assert.Empty(run.ToolsStarted);
                 Assert.False(run.Toolbox.IsDisposed);
             }
