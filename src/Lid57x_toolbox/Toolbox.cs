@@ -421,7 +421,7 @@ namespace Lid57x_toolbox
 
         private void btnSoft57x_Click(object sender, EventArgs e)
         {
-            var casd = new Process
+            var process = new Process
             {
                 StartInfo =
                 {
@@ -438,10 +438,10 @@ namespace Lid57x_toolbox
             Cursor.Current = Cursors.WaitCursor;
 
             //Start the process
-            casd.Start();
+            process.Start();
 
             //Wait for the process to exit
-            casd.WaitForExit();
+            process.WaitForExit();
 
             //Return
             Cursor.Current = Cursors.Default;
@@ -450,7 +450,7 @@ namespace Lid57x_toolbox
 
         private void btnMenuCreator_Click(object sender, EventArgs e)
         {
-            var casd = new Process
+            var process = new Process
             {
                 StartInfo =
                 {
@@ -467,10 +467,10 @@ namespace Lid57x_toolbox
             Cursor.Current = Cursors.WaitCursor;
 
             //Start the process
-            casd.Start();
+            process.Start();
 
             //Wait for the process to exit
-            casd.WaitForExit();
+            process.WaitForExit();
 
             //Return
             Cursor.Current = Cursors.Default;
@@ -479,7 +479,7 @@ namespace Lid57x_toolbox
 
         private void btnHistoryExtractor_Click(object sender, EventArgs e)
         {
-            var casd = new Process
+            var process = new Process
             {
                 StartInfo =
                 {
@@ -496,10 +496,10 @@ namespace Lid57x_toolbox
             Cursor.Current = Cursors.WaitCursor;
 
             //Start the process
-            casd.Start();
+            process.Start();
 
             //Wait for the process to exit
-            casd.WaitForExit();
+            process.WaitForExit();
 
             //Return
             Cursor.Current = Cursors.Default;
@@ -508,7 +508,7 @@ namespace Lid57x_toolbox
 
         private void btnWizSett57x_Click(object sender, EventArgs e)
         {
-            var casd = new Process
+            var process = new Process
             {
                 StartInfo =
                 {
@@ -525,10 +525,10 @@ namespace Lid57x_toolbox
             Cursor.Current = Cursors.WaitCursor;
 
             //Start the process
-            casd.Start();
+            process.Start();
 
             //Wait for the process to exit
-            casd.WaitForExit();
+            process.WaitForExit();
 
             //Return
             Cursor.Current = Cursors.Default;
@@ -792,7 +792,7 @@ namespace Lid57x_toolbox
             if (this.g_fStartUpdate)
             {
                 // start installation
-                var casd = new Process
+                var process = new Process
                 {
                     StartInfo =
                     {
@@ -806,7 +806,7 @@ namespace Lid57x_toolbox
                 };
 
                 // Start the process
-                casd.Start();
+                process.Start();
             }
         }
 
@@ -884,7 +884,7 @@ namespace Lid57x_toolbox
 
         private void btnSoft57xNET_Click(object sender, EventArgs e)
         {
-            var casd = new Process
+            var process = new Process
             {
                 StartInfo =
                 {
@@ -901,10 +901,10 @@ namespace Lid57x_toolbox
             Cursor.Current = Cursors.WaitCursor;
 
             //Start the process
-            casd.Start();
+            process.Start();
 
             //Wait for the process to exit
-            casd.WaitForExit();
+            process.WaitForExit();
 
             //Return
             Cursor.Current = Cursors.Default;
