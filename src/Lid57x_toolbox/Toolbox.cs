@@ -223,10 +223,10 @@ namespace Lid57x_toolbox
             var regKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Cysavex ID\\LID57x toolbox\\");
             if (regKey != null)
             {
-                var v6Version = (int)regKey.GetValue("OpenLegacyToolsForV6", 1);
+                var openLegacyToolsForV6 = (int)regKey.GetValue("OpenLegacyToolsForV6", 1);
                 regKey.Close();
                 
-                if (v6Version == 1)
+                if (openLegacyToolsForV6 == 1)
                 {
                     this.EnableTools_V5Minus();
                 }
@@ -702,7 +702,7 @@ namespace Lid57x_toolbox
             // Get the object used to communicate with the server.
             var request = (HttpWebRequest)WebRequest.Create(new Uri(this.g_szUrlToReadFileFrom));
             var httpResponse = (HttpWebResponse)request.GetResponse();
-            var reader = httpResponse.ContentLength;
+            var contentLength = httpResponse.ContentLength;
             httpResponse.Close();
 
             long totalBytesRead = 0;
@@ -727,7 +727,7 @@ namespace Lid57x_toolbox
                             totalBytesRead += bytesRead;
 
                             double dIndex = totalBytesRead;
-                            double dTotal = Math.Max(reader, totalBytesRead);
+                            double dTotal = Math.Max(contentLength, totalBytesRead);
                             double dProgressPercentage = dIndex / dTotal;
                             var iProgressPercentage = (int)(dProgressPercentage * 100);
 
