@@ -541,45 +541,45 @@ namespace Lid57x_toolbox
 
         private bool CheckNewer(string szCurrentVersion, string szOnlineVersion)
         {
-            var szCurrentVersionSplitted = new int[4];
-            var szOnlineVersionSplitted  = new int[4];
-            var fNewer                   = false;
+            var nCurrentVersionSplitted = new int[4];
+            var nOnlineVersionSplitted  = new int[4];
+            var fNewer                  = false;
 
-            szCurrentVersionSplitted[0] = Convert.ToInt32(szCurrentVersion.Split('.')[0]);
-            szCurrentVersionSplitted[1] = Convert.ToInt32(szCurrentVersion.Split('.')[1]);
-            szCurrentVersionSplitted[2] = Convert.ToInt32(szCurrentVersion.Split('.')[2]);
-            szCurrentVersionSplitted[3] = Convert.ToInt32(szCurrentVersion.Split('.')[3]);
+            nCurrentVersionSplitted[0] = Convert.ToInt32(szCurrentVersion.Split('.')[0]);
+            nCurrentVersionSplitted[1] = Convert.ToInt32(szCurrentVersion.Split('.')[1]);
+            nCurrentVersionSplitted[2] = Convert.ToInt32(szCurrentVersion.Split('.')[2]);
+            nCurrentVersionSplitted[3] = Convert.ToInt32(szCurrentVersion.Split('.')[3]);
 
-            szOnlineVersionSplitted[0] = Convert.ToInt32(szOnlineVersion.Split('.')[0]);
-            szOnlineVersionSplitted[1] = Convert.ToInt32(szOnlineVersion.Split('.')[1]);
-            szOnlineVersionSplitted[2] = Convert.ToInt32(szOnlineVersion.Split('.')[2]);
-            szOnlineVersionSplitted[3] = Convert.ToInt32(szOnlineVersion.Split('.')[3]);
+            nOnlineVersionSplitted[0] = Convert.ToInt32(szOnlineVersion.Split('.')[0]);
+            nOnlineVersionSplitted[1] = Convert.ToInt32(szOnlineVersion.Split('.')[1]);
+            nOnlineVersionSplitted[2] = Convert.ToInt32(szOnlineVersion.Split('.')[2]);
+            nOnlineVersionSplitted[3] = Convert.ToInt32(szOnlineVersion.Split('.')[3]);
 
-            if (szOnlineVersionSplitted[0] > szCurrentVersionSplitted[0])
+            if (nOnlineVersionSplitted[0] > nCurrentVersionSplitted[0])
             {
                 fNewer = true;
             }
             else
             {
-                if (szOnlineVersionSplitted[0] == szCurrentVersionSplitted[0])
+                if (nOnlineVersionSplitted[0] == nCurrentVersionSplitted[0])
                 {
-                    if (szOnlineVersionSplitted[1] > szCurrentVersionSplitted[1])
+                    if (nOnlineVersionSplitted[1] > nCurrentVersionSplitted[1])
                     {
                         fNewer = true;
                     }
                     else
                     {
-                        if (szOnlineVersionSplitted[1] == szCurrentVersionSplitted[1])
+                        if (nOnlineVersionSplitted[1] == nCurrentVersionSplitted[1])
                         {
-                            if (szOnlineVersionSplitted[2] > szCurrentVersionSplitted[2])
+                            if (nOnlineVersionSplitted[2] > nCurrentVersionSplitted[2])
                             {
                                 fNewer = true;
                             }
                             else
                             {
-                                if (szOnlineVersionSplitted[2] == szCurrentVersionSplitted[2])
+                                if (nOnlineVersionSplitted[2] == nCurrentVersionSplitted[2])
                                 {
-                                    if (szOnlineVersionSplitted[3] > szCurrentVersionSplitted[3])
+                                    if (nOnlineVersionSplitted[3] > nCurrentVersionSplitted[3])
                                     {
                                         fNewer = true;
                                     }
