@@ -614,7 +614,7 @@ namespace Lid57x_toolbox
                 try
                 {
                     // List of all files on server
-                    var szList = new string[1];
+                    string[] szList;
 
                     // Webclient
                     using (var webClient = new WebClient())
